@@ -162,6 +162,7 @@ namespace CalsaRel
     {
         public void Initialize()
         {
+            A.CargadorEnsambladoIncrustado.Registrar();
             this.AgregarCarpetaDelEnsamblado();
         }
 

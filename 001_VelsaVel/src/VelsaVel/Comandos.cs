@@ -1,5 +1,6 @@
 using Auxiliares;
 using Autodesk.AutoCAD.Runtime;
+using CalsaRel;
 using System;
 using System.Windows.Forms;
 using AcadApp = Autodesk.AutoCAD.ApplicationServices.Application;
@@ -8,6 +9,11 @@ namespace VelsaVel
 {
     public sealed class Comandos
     {
+        static Comandos()
+        {
+            ResolutorEnsamblados.Registrar();
+        }
+
         /// <summary>
         /// Modal flag: the command cannot run while another command is active.
         /// </summary>
