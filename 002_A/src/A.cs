@@ -6,7 +6,6 @@ using System.IO;
 using System.Reflection;
 using System.Resources;
 using System.Text;
-using System.Windows;
 using System.Windows.Forms;
 using System.Windows.Media;
 using Autodesk.AutoCAD.ApplicationServices;
@@ -15,7 +14,6 @@ using CalsaRel;
 using Cyvivex.RegistroAutoCAD;
 using Microsoft.Win32;
 using AcadApp = Autodesk.AutoCAD.ApplicationServices.Application;
-using MessageBox = System.Windows.Forms.MessageBox;
 using Window = System.Windows.Window;
 
 namespace A
