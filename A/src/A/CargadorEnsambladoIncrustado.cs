@@ -14,15 +14,13 @@ namespace A
             {
                 Assembly ensambladoActual = FC.A();
                 string nombre = KJ.A(EJ.A(ensambladoActual));
-                Stream stream;
-                byte[] array;
-                foreach (string text in PJ.A(ensambladoActual))
+                foreach (string recurso in PJ.A(ensambladoActual))
                 {
-                    if (BE.A(nombre, text))
+                    if (BE.A(nombre, recurso))
                     {
-                        stream = JJ.A(ensambladoActual, nombre);
-                        array = L.A(stream);
-                        ensamblado = OJ.A(array);
+                        Stream flujo = JJ.A(ensambladoActual, nombre);
+                        byte[] datos = L.A(flujo);
+                        ensamblado = OJ.A(datos);
                         break;
                     }
                 }
@@ -31,16 +29,16 @@ namespace A
 
         internal static void Registrar()
         {
-            QJ.A(RJ.A(), new ResolveEventHandler(ResolverEnsamblado));
+            QJ.A(RJ.A(), ResolverEnsamblado);
         }
 
         private static Assembly ResolverEnsamblado(object remitente, ResolveEventArgs argumentos)
         {
             if (ensamblado != null)
             {
-                foreach (string text in PJ.A(ensamblado))
+                foreach (string recurso in PJ.A(ensamblado))
                 {
-                    if (BE.A(text, SJ.A(argumentos)))
+                    if (BE.A(recurso, SJ.A(argumentos)))
                     {
                         return ensamblado;
                     }

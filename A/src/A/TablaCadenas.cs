@@ -41,8 +41,8 @@ namespace A
             {
                 return string.Empty;
             }
-            string @string = MJ.A(NJ.A(), TablaCadenas.datos, indice, longitud);
-            return LJ.A(@string);
+            string texto = MJ.A(NJ.A(), TablaCadenas.datos, indice, longitud);
+            return LJ.A(texto);
         }
 
         internal static readonly byte[] datos;

@@ -26,15 +26,15 @@ namespace CalsaRel
                 return;
             }
             DlgEstilos dlgEstilos = A.SB.A();
-            bool? flag = A.PB.A(A.QB.A(A.RB.A()), dlgEstilos, true);
-            if (A.OB.A(ref flag) && A.NB.A(ref flag))
+            bool? resultado = A.PB.A(A.QB.A(A.RB.A()), dlgEstilos, true);
+            if (A.OB.A(ref resultado) && A.NB.A(ref resultado))
             {
                 A.MB.A(dlgEstilos);
             }
         }
 
         [CommandMethod("CyvivexBlog", "ETPR", null, CommandFlags.Modal)]
-        public static void ComandoEstilosTabla1()
+        public static void ComandoEstilosTablaAbreviado()
         {
             A.TB.A();
         }
@@ -49,28 +49,28 @@ namespace CalsaRel
                 {
                     return;
                 }
-                string text = A.BC.A(A.TablaCadenas.Obtener(73)) as string;
-                if (A.CB.A(text) || A.AC.A(text, A.TablaCadenas.Obtener(98)))
+                string rutas = A.BC.A(A.TablaCadenas.Obtener(73)) as string;
+                if (A.CB.A(rutas) || A.AC.A(rutas, A.TablaCadenas.Obtener(98)))
                 {
                     A.UB.A(A.TablaCadenas.Obtener(73), location);
                 }
                 else
                 {
-                    IEnumerable<string> enumerable = A.ZB.A(text, new char[]
+                    IEnumerable<string> rutasEnMayusculas = A.ZB.A(rutas, new char[]
                     {
                         ';'
                     }).Select((string ruta) => A.YB.A(ruta));
-                    if (enumerable.Contains(A.YB.A(location)))
+                    if (rutasEnMayusculas.Contains(A.YB.A(location)))
                     {
                         return;
                     }
-                    if (A.XB.A(text, A.TablaCadenas.Obtener(101)))
+                    if (A.XB.A(rutas, A.TablaCadenas.Obtener(101)))
                     {
-                        A.UB.A(A.TablaCadenas.Obtener(73), A.WB.A(text, location));
+                        A.UB.A(A.TablaCadenas.Obtener(73), A.WB.A(rutas, location));
                     }
                     else
                     {
-                        A.UB.A(A.TablaCadenas.Obtener(73), A.VB.A(text, A.TablaCadenas.Obtener(101), location));
+                        A.UB.A(A.TablaCadenas.Obtener(73), A.VB.A(rutas, A.TablaCadenas.Obtener(101), location));
                     }
                 }
             }
@@ -83,7 +83,7 @@ namespace CalsaRel
         {
             if (A.JC.A(A.IC.A()) != 20 || A.HC.A(A.IC.A()) != 1)
             {
-                DialogResult resultado = A.GC.A(A.TablaCadenas.Obtener(104), A.TablaCadenas.Obtener(238), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                A.GC.A(A.TablaCadenas.Obtener(104), A.TablaCadenas.Obtener(238), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
             }
             return true;

@@ -39,7 +39,7 @@ namespace Auxiliares
         {
             // Must run before any type from the embedded library is first touched, or the lookup
             // fails before this handler exists.
-            AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(ResolutorEnsamblados.ResolverEnsamblado);
+            AppDomain.CurrentDomain.AssemblyResolve += ResolverEnsamblado;
         }
 
         private static Assembly ResolverEnsamblado(object remitente, ResolveEventArgs argumentos)

@@ -35,7 +35,7 @@ namespace VelsaVel
         }
 
         [CommandMethod("CyvivexBlog", "ETPR", CommandFlags.Modal)]
-        public static void ComandoEstilosTabla1()
+        public static void ComandoEstilosTablaAbreviado()
         {
             Llamadas.ComandoAbreviado();
         }
@@ -46,7 +46,7 @@ namespace VelsaVel
             // box and the command stops.
             if (AcadApp.Version.Major != 19 || AcadApp.Version.Minor != 0)
             {
-                DialogResult respuesta = MessageBox.Show(Llamadas.Texto(1), Llamadas.Texto(135), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(Llamadas.Texto(1), Llamadas.Texto(135), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
             }
             return true;

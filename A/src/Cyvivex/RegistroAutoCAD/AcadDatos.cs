@@ -8,9 +8,9 @@ namespace Cyvivex.RegistroAutoCAD
     {
         public static string CaminoAcadExe()
         {
-            string text = A.U.A(A.V.A());
+            string clave = A.U.A(A.V.A());
             string result = string.Empty;
-            RegistryKey registryKey = A.T.A(Registry.LocalMachine, text);
+            RegistryKey registryKey = A.T.A(Registry.LocalMachine, clave);
             try
             {
                 if (registryKey != null)
@@ -53,17 +53,17 @@ namespace Cyvivex.RegistroAutoCAD
         public static List<string> UbicacionesDeConfianzaImplícitas()
         {
             List<string> list = A.EB.A();
-            string text = A.DB.A();
-            if (!A.CB.A(text))
+            string caminoAcadExe = A.DB.A();
+            if (!A.CB.A(caminoAcadExe))
             {
-                A.Z.A(list, text);
+                A.Z.A(list, caminoAcadExe);
             }
-            string text2 = A.BB.A(Environment.SpecialFolder.ProgramFiles);
-            string text3 = A.AB.A(text2, A.TablaCadenas.Obtener(18));
-            A.Z.A(list, text3);
-            text2 = A.BB.A(Environment.SpecialFolder.ProgramFilesX86);
-            text3 = A.AB.A(text2, A.TablaCadenas.Obtener(18));
-            A.Z.A(list, text3);
+            string carpetaProgramas = A.BB.A(Environment.SpecialFolder.ProgramFiles);
+            string ubicacion = A.AB.A(carpetaProgramas, A.TablaCadenas.Obtener(18));
+            A.Z.A(list, ubicacion);
+            carpetaProgramas = A.BB.A(Environment.SpecialFolder.ProgramFilesX86);
+            ubicacion = A.AB.A(carpetaProgramas, A.TablaCadenas.Obtener(18));
+            A.Z.A(list, ubicacion);
             return list;
         }
 
@@ -74,12 +74,12 @@ namespace Cyvivex.RegistroAutoCAD
             {
                 while (A.FB.A(ref enumerator))
                 {
-                    string b = A.JB.A(ref enumerator);
-                    if (A.IB.A(ruta, b, StringComparison.InvariantCultureIgnoreCase))
+                    string ubicacion = A.JB.A(ref enumerator);
+                    if (A.IB.A(ruta, ubicacion, StringComparison.InvariantCultureIgnoreCase))
                     {
                         return true;
                     }
-                    if (A.GB.A(A.HB.A(ruta), A.HB.A(b)))
+                    if (A.GB.A(A.HB.A(ruta), A.HB.A(ubicacion)))
                     {
                         return true;
                     }
